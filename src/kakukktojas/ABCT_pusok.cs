@@ -1,0 +1,12 @@
+using Varazsbetu_Anagramma;
+
+namespace kakukktojas {
+    /// <summary>
+    /// Alphabet variants for the letter games.
+    /// </summary>
+    public enum ABCTípusok {
+        Teljes,
+        Szűkített,
+        Egyjegyű
+    }
+}

@@ -1,0 +1,9 @@
+namespace kakukktojas {
+    /// <summary>
+    /// Direction to round toward when squaring.
+    /// </summary>
+    public enum NégyzetesítésTípusok {
+        Kisebbre,
+        Nagyobbra
+    }
+}
