@@ -81,14 +81,14 @@ namespace Varazsbetu_Anagramma
             picBoxKép.Click += picBoxKép_Click;
             // Throws if the folder holds no .jpg, since RndInt would be asked for an index into an
             // empty array.
-            string[] képek = System.IO.Directory.GetFiles(programpath.Képek + @"vic\", "*.jpg");
+            string[] képek = System.IO.Directory.GetFiles(System.IO.Path.Combine(programpath.Képek, "vic"), "*.jpg");
             aktuáliskép = képek[hasznos.RndInt(képek.Length)];
             picBoxKép.Image = Image.FromFile(aktuáliskép);
         }
 
         private void picBoxKép_Click(object sender, EventArgs e)
         {
-            string[] képek = System.IO.Directory.GetFiles(programpath.Képek + @"vic\", "*.jpg");
+            string[] képek = System.IO.Directory.GetFiles(System.IO.Path.Combine(programpath.Képek, "vic"), "*.jpg");
             string ujkep;
             do
             {

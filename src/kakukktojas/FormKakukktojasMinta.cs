@@ -122,6 +122,10 @@ namespace kakukktojas
                     controlKakukktojásElemek.Length.ToString() + " tojás",
                     Varazsbetu_Anagramma.SikerlistaRendezésiSorrend.ANagyobbAJobb);
                 ff.ShowDialog();
+                if (ff.BenneVanAListában)
+                {
+                    new FormGratulacio("Gratulálok! Bekerültél a sikerlistába!").ShowDialog();
+                }
                 this.Close();
             }
             elsőJáték = false;
@@ -149,9 +153,9 @@ namespace kakukktojas
         private void RendelkezésreÁllóTerületKiszámítása()
         {
             _rendelkezésreÁllóTerület = new Terület();
-            _rendelkezésreÁllóTerület.Left = hasznos.Térköz;
-            _rendelkezésreÁllóTerület.Top = labelFeladatszöveg.Bottom + hasznos.Térköz;
-            _rendelkezésreÁllóTerület.Height = buttonKész.Top - hasznos.Térköz - _rendelkezésreÁllóTerület.Top;
+            _rendelkezésreÁllóTerület.Left = Beallitasok.Térköz;
+            _rendelkezésreÁllóTerület.Top = labelFeladatszöveg.Bottom + Beallitasok.Térköz;
+            _rendelkezésreÁllóTerület.Height = buttonKész.Top - Beallitasok.Térköz - _rendelkezésreÁllóTerület.Top;
             _rendelkezésreÁllóTerület.Width = this.ClientSize.Width - _rendelkezésreÁllóTerület.Left * 2;
         }
         protected void buttonKész_Click(object sender, EventArgs e)
