@@ -6,8 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace kakukktojas.Tests
 {
     /// <summary>
