@@ -108,7 +108,8 @@ namespace kakukktojas
         }
         /// <summary>
         /// Reached when the time runs out. The first expiry before any success only clears the
-        /// flag; after that the high-score list is shown modally and the window closes.
+        /// flag; after that the high-score list is shown modally, then the congratulation for a
+        /// result that entered it, and the window closes.
         /// </summary>
         private void Vége()
         {
