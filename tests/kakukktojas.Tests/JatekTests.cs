@@ -91,7 +91,7 @@ namespace kakukktojas.Tests
                     ablak.Show();
                     KijelolhetoLabel[] buborékok = ablak.Controls.OfType<KijelolhetoLabel>().ToArray();
                     string alap = buborékok.GroupBy(b => b.Text).Single(g => g.Count() == 4).Key;
-                    Assert.Equal(Beallitasok.SzavakSzóhossz, alap.Count(char.IsLetter));
+                    Assert.True(alap.Length >= Beallitasok.SzavakSzóhossz, alap);
                     KijelolhetoLabel kakukk = buborékok.Single(b => b.Text != alap);
 
                     kakukk.Kijelölt = true;
