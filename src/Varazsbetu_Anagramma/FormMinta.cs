@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Varazsbetu_Anagramma
@@ -48,7 +49,7 @@ namespace Varazsbetu_Anagramma
             {
                 // Recursion goes depth-first, so the children of a control are cleaned up before
                 // the control is disposed.
-                foreach (Control rész in Tisztítandó.Controls)
+                foreach (Control rész in Tisztítandó.Controls.Cast<Control>().ToArray())
                 {
                     Lekapcsol(rész);
                     rész.Dispose();
@@ -83,20 +84,21 @@ namespace Varazsbetu_Anagramma
             this.CenterToScreen();
         }
         /// <summary>
-        /// Busy-waits while still processing messages until the timer's first tick turns it off; 0
-        /// returns at once. Input is still handled during the wait, and the method can be
-        /// re-entered.
+        /// Busy-waits while still processing messages until the timer's first tick turns it off and
+        /// the wait's own time has passed; 0 returns at once. Input is still handled during the
+        /// wait, and the method can be re-entered: a wait started meanwhile does not end this one.
         /// </summary>
         protected void várj(int ezredmásodperc)
         {
             if (ezredmásodperc == 0) return;
+            DateTime vége = DateTime.Now.AddMilliseconds(ezredmásodperc);
             timer_várakozó.Interval = ezredmásodperc;
             timer_várakozó.Enabled = true;
             do
             {
                 Application.DoEvents();
             }
-            while (timer_várakozó.Enabled);
+            while (timer_várakozó.Enabled || DateTime.Now < vége);
         }
         protected void VezérlőKözépre(Control c, bool vízszintesen, bool függőlegesen)
         {

@@ -95,6 +95,7 @@ namespace Varazsbetu_Anagramma
                 ujkep = képek[hasznos.RndInt(képek.Length)];
             } while (ujkep == aktuáliskép && képek.Length > 1);
             aktuáliskép = ujkep;
+            picBoxKép.Image.Dispose();
             picBoxKép.Image = Image.FromFile(aktuáliskép);
         }
 
@@ -314,8 +315,8 @@ namespace Varazsbetu_Anagramma
 
         private bool AzÚjEredményJobbMintARégi(string régiEredmény)
         {
-            // An empty slot is beaten by any result.
-            if (régiEredmény == "")
+            // An empty slot, or one missing from a short file, is beaten by any result.
+            if (string.IsNullOrEmpty(régiEredmény))
             {
                 return true;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -63,11 +64,13 @@ namespace kakukktojas
         /// </summary>
         private void Beállít()
         {
-            // A rebuild throws away every check box, so checked, disabled and forbidden states set
-            // earlier are lost on each resize.
+            // A rebuild throws away every check box, so the checked state set earlier is lost on each
+            // resize; the forbidden letters and the English alphabet are applied again.
             Takarít();
             GombokBetöltése();
             CheckBoxABCBetoltéseGroupBoxba();
+            TiltottBetűkBeállítása();
+            if (myAbcNyelve == EnumAbcNyelv.Angol) AbcNyelve = myAbcNyelve;
         }
         /// <summary>
         /// Controls are disposed before the collection is cleared so the old buttons and check
@@ -75,7 +78,7 @@ namespace kakukktojas
         /// </summary>
         private void Takarít()
         {
-            foreach (Control c in Controls)
+            foreach (Control c in Controls.Cast<Control>().ToArray())
             {
                 c.Dispose();
             }
@@ -214,17 +217,17 @@ namespace kakukktojas
 
         /// <summary>
         /// When the checked count drops below the minimum, a random other enabled, unchecked letter
-        /// is checked back, so the total never stays under the limit.
+        /// is checked back, so the total never stays under the limit while such a letter exists.
         /// </summary>
         void ABCGroupbox_CheckedChanged(object sender, EventArgs e)
         {
             if (GarantáltMinimum == false)
                 return;
-            if(Érvényes()==false)
+            if(Érvényes()==false && Controls.OfType<CheckBox>().Any(c => c != sender && !c.Checked && c.Enabled))
             {
                 // The nested loops keep drawing random controls until one is a check box, is not
-                // the sender, is unchecked and is enabled; if no such box exists the loop does not
-                // end.
+                // the sender, is unchecked and is enabled; the condition above makes sure one
+                // exists.
                 int srsz;
                 do
                 {

@@ -18,6 +18,7 @@ namespace kakukktojas
             {
                 Items.Add(mygyujtokui.Families[k].Name);
             }
+            mygyujtokui.Dispose();
             KijelöltFontFamily = "Times New Roman";
         }
 

@@ -88,9 +88,13 @@ namespace kakukktojas
         {
             // Clipping the control's Region to an ellipse of its client area makes each label a
             // round bubble. This is redone on every paint, so it follows any resize.
-            System.Drawing.Drawing2D.GraphicsPath buborek = new System.Drawing.Drawing2D.GraphicsPath();
-            buborek.AddEllipse(((Control)sender).ClientRectangle);
-            ((Control)sender).Region = new Region(buborek);
+            using (System.Drawing.Drawing2D.GraphicsPath buborek = new System.Drawing.Drawing2D.GraphicsPath())
+            {
+                buborek.AddEllipse(((Control)sender).ClientRectangle);
+                Region régiRégió = ((Control)sender).Region;
+                ((Control)sender).Region = new Region(buborek);
+                régiRégió?.Dispose();
+            }
         }
 
 

@@ -94,7 +94,7 @@ namespace kakukktojas
             AlapBetűKülönbözőbetűGenerálás();
             // Draws the index of the one element that gets the odd-one-out flag this round.
             int kakukkhely = hasznos. RndInt(controlKakukktojásElemek.Length);
-            Font betűMéret = new Font(Beallitasok.Betűtípus,8);
+            Font betűMéret = null;
             for (int i = 0; i < controlKakukktojásElemek.Length; i++)
             {
                 ((KijelolhetoPanel)controlKakukktojásElemek[i]).Kijelölt = false;

@@ -21,6 +21,7 @@ namespace kakukktojas
         private Label label_ElemszámKijelző;
         protected Button buttonKész;
         private bool elsőJáték = true;
+        private bool megoldásFolyamatban = false;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -173,10 +174,14 @@ namespace kakukktojas
         }
         /// <summary>
         /// kattintásTörtént is true when the success came from picking an element; only in
-        /// click-to-answer mode is there a one-second pause so the player can see the choice.
+        /// click-to-answer mode is there a one-second pause so the player can see the choice. A
+        /// success reported while one is still being handled, such as a click in the pause, is
+        /// ignored.
         /// </summary>
         private void SikeresMegoldás(bool kattintásTörtént=true)
         {
+            if (megoldásFolyamatban) return;
+            megoldásFolyamatban = true;
             időkijelző.Stop();
             if (!Beallitasok.KészGombHasználata&&kattintásTörtént)
             {
@@ -190,6 +195,7 @@ namespace kakukktojas
             ÚjJáték();
             ElemszámBeállítás();
             LockWindowUpdate(IntPtr.Zero);
+            megoldásFolyamatban = false;
             // Any success permits the high-score list on the next time-out.
             elsőJáték = false;
         }

@@ -38,9 +38,8 @@ namespace kakukktojas
                 if (myKijelölt)
                 {
                     BackColor = System.Drawing.Color.LightGreen;
-                    // Raised only on selection, never on deselection; it throws if no handler is
-                    // subscribed.
-                    KijelölésEsemény(this);
+                    // Raised only on selection, never on deselection.
+                    KijelölésEsemény?.Invoke(this);
                 }
                 else
                 {

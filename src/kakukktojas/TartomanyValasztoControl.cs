@@ -13,11 +13,10 @@ namespace kakukktojas {
         NumericUpDown numMin;
         NumericUpDown numMax;
         /// <summary>
-        /// Both fields start at zero, so until set they only cap the spinner limits together with
-        /// the gap.
+        /// Until set, neither field narrows the spinner limits beyond the gap.
         /// </summary>
         int myTartományFelsőHatáránakMinimuma;
-        int myTartományAlsóHatáránakMaximuma;
+        int myTartományAlsóHatáránakMaximuma = int.MaxValue;
         int myTartományMinimálisKülönbség = 1;
         Tartomány myTartomány;
 

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -82,6 +83,57 @@ namespace kakukktojas.Tests
                     Assert.True(ablak.Visible);
                     Assert.Same(szavakBetűi, Beallitasok.Szavak_HasználhatóBetűkListája);
                     Assert.False(File.Exists(FormBeallitasok.BeállításokFájl));
+                }
+            });
+        }
+
+        [Fact]
+        public void ABetűdobozÁtméretezésUtánIsTiltjaABetűketÉsEldobjaARégieket()
+        {
+            Ui.Futtat(() =>
+            {
+                using (ABCGroupbox doboz = new ABCGroupbox { Size = new Size(280, 300) })
+                {
+                    doboz.TiltottBetűk = new[] { "o", "l" };
+                    Control[] régiek = doboz.Controls.Cast<Control>().ToArray();
+                    doboz.Width = 300;
+                    Assert.All(régiek, c => Assert.True(c.IsDisposed));
+                    CheckBox o = doboz.Controls.OfType<CheckBox>().Single(c => c.Text == "o");
+                    Assert.False(o.Enabled || o.Checked);
+
+                    doboz.TiltottBetűk = new string[0];
+                    doboz.AbcNyelve = ABCGroupbox.EnumAbcNyelv.Angol;
+                    doboz.Width = 320;
+                    Assert.False(doboz.Controls.OfType<CheckBox>().Single(c => c.Text == "á").Enabled);
+                    Assert.True(doboz.Controls.OfType<CheckBox>().Single(c => c.Text == "o").Enabled);
+                }
+            });
+        }
+
+        [Fact]
+        public void AGarantáltMinimumNemAkadElHaNincsMásKijelölhetőBetű()
+        {
+            Ui.Futtat(() =>
+            {
+                using (ABCGroupbox doboz = new ABCGroupbox { GarantáltMinimum = true, Size = new Size(280, 300) })
+                {
+                    doboz.TiltottBetűk = hasznos.MagyarABC(ABCTípusok.Szűkített).Where(b => b != "a" && b != "b" && b != "c").ToArray();
+                    CheckBox a = doboz.Controls.OfType<CheckBox>().Single(c => c.Text == "a");
+                    a.Checked = false;
+                    Assert.False(a.Checked);
+                }
+            });
+        }
+
+        [Fact]
+        public void AFelsőHatárVáltozásaNemNullázzaAzAlsót()
+        {
+            Ui.Futtat(() =>
+            {
+                using (TartomanyValasztoControl tartomány = new TartomanyValasztoControl())
+                {
+                    tartomány.TartományFelsőHatár = 80;
+                    Assert.Equal(35, tartomány.TartományAlsóHatár);
                 }
             });
         }

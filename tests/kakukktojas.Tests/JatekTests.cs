@@ -186,5 +186,18 @@ namespace kakukktojas.Tests
                 Assert.Equal(new[] { "Irányok", "Teszt", "6 tojás" }, lista.Take(3));
             });
         }
+
+        [Fact]
+        public void AKijelölhetőCímkeKezelőNélkülIsKijelölhető()
+        {
+            Ui.Futtat(() =>
+            {
+                using (KijelolhetoLabel címke = new KijelolhetoLabel())
+                {
+                    címke.Kijelölt = true;
+                    Assert.True(címke.Kijelölt);
+                }
+            });
+        }
     }
 }

@@ -65,5 +65,16 @@ namespace kakukktojas.Tests
             Assert.False(bekerült);
             Assert.Equal(teli.Skip(1), File.ReadAllLines(fájl).Skip(1));
         }
+
+        [Fact]
+        public void ARövidListafájlHiányzóHelyeiÜresek()
+        {
+            string fájl = programpath.SikerlistaPath() + FÁJL;
+            File.WriteAllLines(fájl, new[] { "régi leírás", "A", "12 tojás" });
+
+            Assert.True(Eredmény("10 tojás", out bool bekerült));
+            Assert.True(bekerült);
+            Assert.Equal(Lista("A", "12 tojás", "Új", "10 tojás").Skip(1), File.ReadAllLines(fájl).Skip(1));
+        }
     }
 }
