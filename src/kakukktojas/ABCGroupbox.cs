@@ -120,7 +120,7 @@ namespace kakukktojas
         {
             CheckBoxKijelölés(true);
         }
-        private void CheckBoxKijelölés(bool p)
+        private void CheckBoxKijelölés(bool kijelölt)
         {
             foreach (Control c in Controls)
             {
@@ -128,7 +128,7 @@ namespace kakukktojas
                 {
                     if (c.Enabled)
                     {
-                        ((CheckBox)c).Checked = p;
+                        ((CheckBox)c).Checked = kijelölt;
                     }
                 }
             }
@@ -263,13 +263,11 @@ namespace kakukktojas
         /// </summary>
         private void TiltottBetűkBeállítása()
         {
-            Control c;
             CheckBox betűCheckBox;
             if (myTiltottBetűk.Length == 0)
             {
-                foreach (object cObj in Controls)
+                foreach (Control c in Controls)
                 {
-                    c=(Control)cObj;
                     if (c is CheckBox)
                     {
                         betűCheckBox = (CheckBox)c;
@@ -279,18 +277,17 @@ namespace kakukktojas
             }
             else
             {
-                // The third argument is assumed to add the leading and trailing commas that the
-                // ",letter," search depends on.
-                string st = hasznos.StringFromStringArray(myTiltottBetűk,",",true);
-                foreach (object cObj in Controls)
+                // The third argument adds the leading and trailing commas that the ",letter,"
+                // search depends on.
+                string tiltottBetűkSzövege = hasznos.StringFromStringArray(myTiltottBetűk,",",true);
+                foreach (Control c in Controls)
                 {
-                    c=(Control)cObj;
                     if (c is CheckBox)
                     {
                         betűCheckBox = (CheckBox)c;
                         // A forbidden letter is unchecked before it is disabled so it can never
                         // remain selected while locked.
-                        if (st.Contains(","+betűCheckBox.Text+","))
+                        if (tiltottBetűkSzövege.Contains(","+betűCheckBox.Text+","))
                         {
                             betűCheckBox.Checked = false;
                             betűCheckBox.Enabled = false;
@@ -348,13 +345,13 @@ namespace kakukktojas
             {
                 // Checked state is set from the comma-wrapped list, then the forbidden letters are
                 // applied again so they end up unchecked and disabled whatever the list says.
-                string kijelöltBetűkFikcióban = hasznos.StringFromStringArray(value, ",", true);
+                string kijelöltBetűkSzövege = hasznos.StringFromStringArray(value, ",", true);
                 foreach (Control c in Controls)
                 {
                     if (c is CheckBox)
                     {
                         CheckBox betűCheckBox = (CheckBox)c;
-                        betűCheckBox.Checked = kijelöltBetűkFikcióban.Contains("," + betűCheckBox.Text + ",");
+                        betűCheckBox.Checked = kijelöltBetűkSzövege.Contains("," + betűCheckBox.Text + ",");
                     }
                 }
                 TiltottBetűkBeállítása();
@@ -386,18 +383,18 @@ namespace kakukktojas
 
         public int KijelöltBetűkSzáma()
         {
-            int esély=0;
+            int darab=0;
             foreach (Control c in this.Controls)
             {
                 if (c is CheckBox)
                 {
                     if (((CheckBox)c).Checked == true)
                     {
-                        esély++;
+                        darab++;
                     }
                 }
             }
-            return esély;
+            return darab;
         }
 
         public int KijelöltekMinimálisSzáma
@@ -426,7 +423,7 @@ namespace kakukktojas
        
         public int HangzóSzámlálás(hasznos.enumBetűfajta betűfajta)
         {
-           int esély=0;
+           int darab=0;
             CheckBox betűCheckBox;
             foreach(Control c in Controls)
             {
@@ -435,11 +432,11 @@ namespace kakukktojas
                     betűCheckBox = (CheckBox)c;
                     if ((betűCheckBox.Checked == true) && (hasznos.MagánhangzóVagyMássalhangzó(betűCheckBox.Text) == betűfajta))
                     {
-                        esély++;
+                        darab++;
                     }
                 }
             }
-         return esély;
+         return darab;
         }
 
         /// <summary>
