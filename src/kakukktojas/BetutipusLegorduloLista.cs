@@ -8,17 +8,17 @@ namespace kakukktojas
     /// </summary>
     class BetutipusLegorduloLista:ComboBox
     {
-        private string MyKijelöltFontFamily;
+        private string myKijelöltFontFamily;
         public BetutipusLegorduloLista()
             :base()
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
-            InstalledFontCollection mygyujtokui=new InstalledFontCollection();
-            for (int k = 0; k < mygyujtokui.Families.Length; k++)
+            InstalledFontCollection telepítettBetűtípusok=new InstalledFontCollection();
+            for (int k = 0; k < telepítettBetűtípusok.Families.Length; k++)
             {
-                Items.Add(mygyujtokui.Families[k].Name);
+                Items.Add(telepítettBetűtípusok.Families[k].Name);
             }
-            mygyujtokui.Dispose();
+            telepítettBetűtípusok.Dispose();
             KijelöltFontFamily = "Times New Roman";
         }
 
@@ -26,16 +26,16 @@ namespace kakukktojas
         {
             get
             {
-                return MyKijelöltFontFamily;
+                return myKijelöltFontFamily;
             }
             // A name that is not installed is still stored, but the selection stays as it was, so
             // the getter and the shown item can differ.
             set
             {
-                MyKijelöltFontFamily = value;
+                myKijelöltFontFamily = value;
                 for (int k = 0; k < Items.Count; k++)
                 {
-                    if (MyKijelöltFontFamily == ((string)Items[k]))
+                    if (myKijelöltFontFamily == ((string)Items[k]))
                     {
                         SelectedIndex = k;
                         break;

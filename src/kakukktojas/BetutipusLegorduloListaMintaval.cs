@@ -51,7 +51,7 @@ namespace kakukktojas
             try
             {
                 minta.Font = new Font(font, 10);
-                minta.Font = (hasznos.Betűméretezés(minta));
+                minta.Font = hasznos.Betűméretezés(minta);
             }
             catch
             {

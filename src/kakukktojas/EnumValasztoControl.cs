@@ -11,12 +11,10 @@ namespace kakukktojas
         public EnumVálasztóControl(Type alapenum)
         {
             MessageBox.Show(alapenum.ToString());
-            string elem;
-            string[] enumSorolistája = Enum.GetNames(alapenum);
-            for (int k = 0; k < enumSorolistája.Length; k++)
+            string[] enumNevek = Enum.GetNames(alapenum);
+            for (int k = 0; k < enumNevek.Length; k++)
             {
-                elem = enumSorolistája[k];
-                MessageBox.Show(elem);
+                MessageBox.Show(enumNevek[k]);
             }
         }
     }

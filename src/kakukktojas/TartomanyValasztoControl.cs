@@ -78,11 +78,11 @@ namespace kakukktojas {
             return numud;
         }
 
-        private Label LabelFactory(string p) {
+        private Label LabelFactory(string szöveg) {
             Label label = new Label();
             label.AutoSize = false;
             label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            label.Text = p;
+            label.Text = szöveg;
             Controls.Add(label);
             return label;
         }
@@ -181,8 +181,7 @@ namespace kakukktojas {
         }
 
         public override string ToString() {
-            string str = "Alsó határ=" + numMin.Value.ToString() + ", Felső határ=" + numMax.Value.ToString();
-            return str;
+            return "Alsó határ=" + numMin.Value.ToString() + ", Felső határ=" + numMax.Value.ToString();
         }
 
         public Tartomány Tartomány {
