@@ -102,13 +102,13 @@ namespace kakukktojas
         {
             // The array grows by one: existing labels are kept and one new label is appended, then
             // the whole layout is redone.
-            Control[] SegédControlTömb = new KijelolhetoLabel[controlKakukktojásElemek.Length + 1];
+            Control[] newControlKakukktojásElemek = new KijelolhetoLabel[controlKakukktojásElemek.Length + 1];
             for (int i = 0; i < controlKakukktojásElemek.Length ; i++)
             {
-                SegédControlTömb[i] = controlKakukktojásElemek[i];
+                newControlKakukktojásElemek[i] = controlKakukktojásElemek[i];
             }
-            SegédControlTömb[SegédControlTömb.Length - 1] = ÚjElemFactory();
-            controlKakukktojásElemek = SegédControlTömb;
+            newControlKakukktojásElemek[newControlKakukktojásElemek.Length - 1] = ÚjElemFactory();
+            controlKakukktojásElemek = newControlKakukktojásElemek;
             Elhelyezés();
         }        
 
@@ -162,9 +162,9 @@ namespace kakukktojas
                 {
                     // Vegyes resolves to one concrete mode per round, so each round applies
                     // exactly one kind of change.
-                    EnumSzóJátékMód[] játékmódokCsak1email = new EnumSzóJátékMód[] { EnumSzóJátékMód.Betűbetoldás,
+                    EnumSzóJátékMód[] egyszerűJátékmódok = new EnumSzóJátékMód[] { EnumSzóJátékMód.Betűbetoldás,
                     EnumSzóJátékMód.BetűCsere, EnumSzóJátékMód.Betűkihagyás, EnumSzóJátékMód.Megfordítás };
-                    játékmód = játékmódokCsak1email[hasznos.RndInt(játékmódokCsak1email.Length)];
+                    játékmód = egyszerűJátékmódok[hasznos.RndInt(egyszerűJátékmódok.Length)];
                 }   
                 
                 int véletlenIndex = hasznos.RndInt(összetévesztettSzó.Count);

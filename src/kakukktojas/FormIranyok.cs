@@ -93,7 +93,7 @@ namespace kakukktojas
         {
             AlapBetűKülönbözőbetűGenerálás();
             // Draws the index of the one element that gets the odd-one-out flag this round.
-            int kakukkhely = hasznos. RndInt(controlKakukktojásElemek.Length);
+            int kakukkhely = hasznos.RndInt(controlKakukktojásElemek.Length);
             Font betűMéret = null;
             for (int i = 0; i < controlKakukktojásElemek.Length; i++)
             {
@@ -131,7 +131,7 @@ namespace kakukktojas
         /// </summary>
         private void AlapBetűKülönbözőbetűGenerálás()
         {
-            string aMegengedettTábla="";
+            string tiltottBetűk="";
             do
             {
                 do
@@ -144,17 +144,17 @@ namespace kakukktojas
                 switch (myAktuálisJátékTorzításTípusa)
                 {
                     case TorzításTípusok.TükrözésVízszintesen:
-                        aMegengedettTábla = ",ó,ö,ő,v,i,í,";
+                        tiltottBetűk = ",ó,ö,ő,v,i,í,";
                         break;
                     case TorzításTípusok.TükrözésFüggőlegesen:
-                        aMegengedettTábla = ",c,";
+                        tiltottBetűk = ",c,";
                         break;
                     case TorzításTípusok.Forgatás180:
-                        aMegengedettTábla = ",s,z,";
+                        tiltottBetűk = ",s,z,";
                         break;
                 }
             }
-            while (aMegengedettTábla.Contains("," + alapbetű + ","));
+            while (tiltottBetűk.Contains("," + alapbetű + ","));
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace kakukktojas
         /// </summary>
         public static TorzításTípusok VéletlenTorzításVálasztás(string betű){
             TorzításTípusok d;
-            string aMegengedettTábla = "";
+            string tiltottBetűk = "";
             betű = "," + betű + ",";
             do
             {
@@ -186,17 +186,17 @@ namespace kakukktojas
                 switch (d)
                 {
                     case TorzításTípusok.TükrözésVízszintesen:
-                        aMegengedettTábla = ",ó,ö,ő,v,i,í,";
+                        tiltottBetűk = ",ó,ö,ő,v,i,í,";
                         break;
                     case TorzításTípusok.TükrözésFüggőlegesen:
-                        aMegengedettTábla = ",c,";
+                        tiltottBetűk = ",c,";
                         break;
                     case TorzításTípusok.Forgatás180:
-                        aMegengedettTábla = ",s,z,";
+                        tiltottBetűk = ",s,z,";
                         break;
                 }
             }
-            while (aMegengedettTábla.Contains(betű));
+            while (tiltottBetűk.Contains(betű));
             return d;
         }
         /// <summary>

@@ -16,7 +16,7 @@ namespace kakukktojas
         protected ElfogyóIdőGrafikusKijelző időkijelző;
         protected string játékNeve;
         protected string sikerlistaFájl;
-        private Terület _rendelkezésreÁllóTerület;
+        private Terület myRendelkezésreÁllóTerület;
         protected Label labelFeladatszöveg;
         private Label label_ElemszámKijelző;
         protected Button buttonKész;
@@ -72,7 +72,7 @@ namespace kakukktojas
             buttonKész.Click += new EventHandler(buttonKész_Click);
             buttonKész.Visible = Beallitasok.KészGombHasználata;
 
-            label_ElemszámKijelző.Top = buttonKész.Top;;
+            label_ElemszámKijelző.Top = buttonKész.Top;
             label_ElemszámKijelző.Height = buttonKész.Height;
             label_ElemszámKijelző.Width = buttonKész.Width;
             label_ElemszámKijelző.Left = this.ClientSize.Width - Beallitasok.Térköz - label_ElemszámKijelző.Width;
@@ -116,15 +116,15 @@ namespace kakukktojas
         {
             if (!elsőJáték)
             {
-                Varazsbetu_Anagramma.FormSikerlista ff =
+                Varazsbetu_Anagramma.FormSikerlista sikerlista =
                     new Varazsbetu_Anagramma.FormSikerlista(
                     "Varázsbetű Kakukktojás",
                     játékNeve,
                     sikerlistaFájl,
                     controlKakukktojásElemek.Length.ToString() + " tojás",
                     Varazsbetu_Anagramma.SikerlistaRendezésiSorrend.ANagyobbAJobb);
-                ff.ShowDialog();
-                if (ff.BenneVanAListában)
+                sikerlista.ShowDialog();
+                if (sikerlista.BenneVanAListában)
                 {
                     new FormGratulacio("Gratulálok! Bekerültél a sikerlistába!").ShowDialog();
                 }
@@ -154,11 +154,11 @@ namespace kakukktojas
         /// </summary>
         private void RendelkezésreÁllóTerületKiszámítása()
         {
-            _rendelkezésreÁllóTerület = new Terület();
-            _rendelkezésreÁllóTerület.Left = Beallitasok.Térköz;
-            _rendelkezésreÁllóTerület.Top = labelFeladatszöveg.Bottom + Beallitasok.Térköz;
-            _rendelkezésreÁllóTerület.Height = buttonKész.Top - Beallitasok.Térköz - _rendelkezésreÁllóTerület.Top;
-            _rendelkezésreÁllóTerület.Width = this.ClientSize.Width - _rendelkezésreÁllóTerület.Left * 2;
+            myRendelkezésreÁllóTerület = new Terület();
+            myRendelkezésreÁllóTerület.Left = Beallitasok.Térköz;
+            myRendelkezésreÁllóTerület.Top = labelFeladatszöveg.Bottom + Beallitasok.Térköz;
+            myRendelkezésreÁllóTerület.Height = buttonKész.Top - Beallitasok.Térköz - myRendelkezésreÁllóTerület.Top;
+            myRendelkezésreÁllóTerület.Width = this.ClientSize.Width - myRendelkezésreÁllóTerület.Left * 2;
         }
         protected void buttonKész_Click(object sender, EventArgs e)
         {
@@ -201,7 +201,7 @@ namespace kakukktojas
         }
         public Terület RendelkezésreÁllóTerület
         {
-            get { return _rendelkezésreÁllóTerület; }
+            get { return myRendelkezésreÁllóTerület; }
         }
         private void labelFeladatszöveg_MouseLeave(object sender, EventArgs e)
         {
@@ -289,7 +289,7 @@ namespace kakukktojas
                 // because sqrt(7)*0.8 is about 2.1.
                 táblaméret.Height = (int)(Math.Sqrt(controlKakukktojásElemek.Length) * 0.8);
             }
-            táblaméret.Width = (int)Math.Ceiling((double)controlKakukktojásElemek.Length / (double)táblaméret.Height);
+            táblaméret.Width = (int)Math.Ceiling((double)controlKakukktojásElemek.Length / táblaméret.Height);
 
             return táblaméret;
         }
@@ -298,13 +298,13 @@ namespace kakukktojas
         /// </summary>
         private Point KezdőpozícióMeghatározása(Size táblaméret)
         {
-            Point PozícióSegédváltozó = new Point();
+            Point kezdőpozíció = new Point();
             Size méret = new Size();
             méret.Height = controlKakukktojásElemek[0].Height * táblaméret.Height + Beallitasok.Térköz * (táblaméret.Height - 1);
             méret.Width = controlKakukktojásElemek[0].Width * táblaméret.Width + Beallitasok.Térköz * (táblaméret.Width - 1);
-            PozícióSegédváltozó.Y = RendelkezésreÁllóTerület.VizszintesKözépvonal - méret.Height / 2;
-            PozícióSegédváltozó.X = RendelkezésreÁllóTerület.FüggőlegesKözépvonal - méret.Width / 2;
-            return PozícióSegédváltozó;
+            kezdőpozíció.Y = RendelkezésreÁllóTerület.VizszintesKözépvonal - méret.Height / 2;
+            kezdőpozíció.X = RendelkezésreÁllóTerület.FüggőlegesKözépvonal - méret.Width / 2;
+            return kezdőpozíció;
         }
         /// <summary>
         /// Splits the area evenly after removing the gaps. Example: width 1000, 7 columns, gap 10
