@@ -246,7 +246,7 @@ namespace Varazsbetu_Anagramma
                         nevek[i] = nevek[i - 1];
                         pontok[i] = pontok[i - 1];
                     }
-                    pontok[hely] = myEredmény.ToString();
+                    pontok[hely] = myEredmény;
                     // The name entered is kept in the settings so it is offered again as the
                     // default next time.
                     Beallitasok.JátékosNeve = hasznos.InputBox(myJátékNeve, "Gratulálok! Bekerültél a legjobbak közé a " + myJátékNeve + " játékban!\n" +
@@ -413,7 +413,7 @@ namespace Varazsbetu_Anagramma
             labelSajátPontszám.Width = ClientSize.Width - térköz * 2;
             labelSajátPontszám.Height = ClientSize.Height / 10;
             Controls.Add(labelSajátPontszám);
-            labelSajátPontszám.Text = myEredmény.ToString();
+            labelSajátPontszám.Text = myEredmény;
             labelSajátPontszám.Font = hasznos.Betűméretezés(labelSajátPontszám);
         }
 

@@ -1,5 +1,3 @@
-using Varazsbetu_Anagramma;
-
 namespace kakukktojas {
     /// <summary>
     /// Alphabet variants for the letter games.

@@ -10,7 +10,7 @@ namespace kakukktojas
         static hasznos.EnumBetűtévesztésTípusok myBetűkBetűtévesztés;
         static string myBetűtípus;
 
-        static int myBetűk_ElemekSzáma;
+        static int myElemekSzáma;
         static string[] myBetűk_HasználhatóBetűkListája;
 
         static string[] mySzavak_HasználhatóBetűkListája;
@@ -32,7 +32,7 @@ namespace kakukktojas
             myKiválasztásraRendelkezésreÁllóIdő = 6;
             myBetűkBetűtévesztés = hasznos.EnumBetűtévesztésTípusok.Vizuális;
             myBetűtípus = "Times New Roman";
-            myBetűk_ElemekSzáma = 5;
+            myElemekSzáma = 5;
             myBetűk_HasználhatóBetűkListája = hasznos.MagyarABC(ABCTípusok.Szűkített);
             mySzavak_HasználhatóBetűkListája = hasznos.MagyarABC(ABCTípusok.Szűkített);
             myIrányok_HasználhatóBetűkListája = hasznos.MagyarABC(ABCTípusok.Szűkített);
@@ -74,11 +74,11 @@ namespace kakukktojas
         {
             get 
             {
-             return myBetűk_ElemekSzáma; 
+             return myElemekSzáma; 
             }
             set 
             {
-                myBetűk_ElemekSzáma = value; 
+                myElemekSzáma = value; 
             }
         }
         public static string[] Betűk_HasználhatóBetűkListája
